@@ -395,7 +395,7 @@ namespace rsEngine.Tester
             this.ckScannerBrowserScript.Size = new System.Drawing.Size(111, 19);
             this.ckScannerBrowserScript.TabIndex = 18;
             this.ckScannerBrowserScript.TabStop = true;
-            this.ckScannerBrowserScript.Text = "HTML (Browser)";
+            this.ckScannerBrowserScript.Text = "Script (Browser)";
             this.ckScannerBrowserScript.UseVisualStyleBackColor = true;
             // 
             // ckScannerBrowserHTML
@@ -406,7 +406,7 @@ namespace rsEngine.Tester
             this.ckScannerBrowserHTML.Size = new System.Drawing.Size(108, 19);
             this.ckScannerBrowserHTML.TabIndex = 17;
             this.ckScannerBrowserHTML.TabStop = true;
-            this.ckScannerBrowserHTML.Text = "Script (Browser)";
+            this.ckScannerBrowserHTML.Text = "HTML (Browser)";
             this.ckScannerBrowserHTML.UseVisualStyleBackColor = true;
             // 
             // rdoScannerHTMLCHM

@@ -36,6 +36,7 @@ namespace rsEngine.Tester
             Application.SetCompatibleTextRenderingDefault(false);            
             frmMain f = new frmMain();
             f.BanchmatkRun(dir, workDir);
+            Application.Run(f);
 
         }
 
