@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -72,6 +73,47 @@ namespace rsEngine.Tester.Tests
                 Assert.Contains("FilePEType: EXE", results);
                 Assert.Contains("FilePECompilerType: DotNet", results);
             }
+        }
+
+        [Fact]
+        public void ProcessScanDetectsACommandLineAndShowsTheImage()
+        {
+            using (frmMain form = NewForm())
+            {
+                using (Process infected = StartShell(Eicar))
+                using (Process clean = StartShell("clean"))
+                {
+                    try
+                    {
+                        Get<TextBox>(form, "txtScannerProcess").Text = infected.Id.ToString();
+                        Click(form, "cmdScannerProcess_Click");
+                        string results = Text(form, "txtScannerResults");
+                        Assert.Contains("Result: Detected", results);
+                        Assert.Contains("ResultSource: ArgumentScanner(Process)", results);
+                        Assert.Contains("ProcessOnAccess.Scan: orphaned False, allowed to run False", results);
+                        Assert.Contains("FileType: ELF", results);
+
+                        Get<TextBox>(form, "txtScannerProcess").Text = clean.Id.ToString();
+                        Click(form, "cmdScannerProcess_Click");
+                        results = Text(form, "txtScannerResults");
+                        Assert.Contains("Result: Clean", results);
+                        Assert.Contains("allowed to run True", results);
+                    }
+                    finally
+                    {
+                        infected.Kill();
+                        clean.Kill();
+                    }
+                }
+            }
+        }
+
+        //a shell that waits, with the argument on its command line
+        internal static Process StartShell(string argument)
+        {
+            Process process = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"sleep 60; :\" \"" + argument + "\"") { UseShellExecute = false });
+            WaitFor(() => File.ReadAllText("/proc/" + process.Id + "/cmdline").Contains(argument));
+            return process;
         }
     }
 }
