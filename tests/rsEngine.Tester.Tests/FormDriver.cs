@@ -16,8 +16,11 @@ namespace rsEngine.Tester.Tests
     {
         internal const string Eicar = @"X5O!P%@AP[4\PZX54(P^)7CC)7}$EICAR-STANDARD-ANTIVIRUS-TEST-FILE!$H+H*";
 
+        static readonly string work = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "work");
+
         static FormDriver()
         {
+            if (Directory.Exists(work)) Directory.Delete(work, true);
             //as Program.Main does, with a data folder of the tests' own
             Reason.rsEngine.Manager.Initialize(Reason.StringCrypt.cm(Reason.rsEngine.Manager.SID), "{\"Product\": \"RS\",\"ProductName\": \"rsEngine.Tester.Tests\"}");
         }
@@ -61,7 +64,7 @@ namespace rsEngine.Tester.Tests
         //a new empty folder under the given one, or under the tests' own folder, which no on-access watcher covers
         internal static string NewFolder(string parent = null)
         {
-            string folder = Path.Combine(parent ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "work"), Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(parent ?? work, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             return folder;
         }
