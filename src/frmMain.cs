@@ -1328,6 +1328,8 @@ namespace rsEngine.Tester
         }
         private void cmdServiceEcho_Click(object sender, EventArgs e)
         {
+            //the service sends the message back, so it shows under Messages Received
+            EngineSvcClient.SendMessageToService(new MessageObject("Echo", "rsEngine.Tester"));
         }
         private void cmdServiceOnAccessStart_Click(object sender, EventArgs e)
         {

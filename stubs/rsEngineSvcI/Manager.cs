@@ -176,10 +176,10 @@ namespace Reason.rsEngineSvcI.Client
 
         public static class Installer
         {
-            //the service stand-in lies beside this client
+            //the service stand-in lies beside this client (where it was loaded from, before any shadow copy)
             static string ServicePath
             {
-                get { return Path.Combine(Path.GetDirectoryName(typeof(Manager).Assembly.Location), "rsEngineSvc.exe"); }
+                get { return Path.Combine(Path.GetDirectoryName(new Uri(typeof(Manager).Assembly.CodeBase).LocalPath), "rsEngineSvc.exe"); }
             }
 
             public static bool IsServiceInstalled()
