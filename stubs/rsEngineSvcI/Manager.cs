@@ -73,15 +73,17 @@ namespace Reason.rsEngineSvcI.Client
             writer = new StreamWriter(client.GetStream());
             StreamReader reader = new StreamReader(client.GetStream());
             IsConnected = true;
-            new Thread(() => Receive(reader)) { IsBackground = true }.Start();
+            TcpClient connection = client;
+            new Thread(() => Receive(reader, connection)) { IsBackground = true }.Start();
         }
 
         public void Stop()
         {
-            if (client == null) return;
-            client.Close();
+            TcpClient connection = client;
+            if (connection == null) return;
             client = null;
             IsConnected = false;
+            connection.Close();
         }
 
         public void SendMessageToService(MessageObject messageObject)
@@ -130,7 +132,7 @@ namespace Reason.rsEngineSvcI.Client
             }
         }
 
-        void Receive(StreamReader reader)
+        void Receive(StreamReader reader, TcpClient connection)
         {
             try
             {
@@ -140,7 +142,11 @@ namespace Reason.rsEngineSvcI.Client
             catch (Exception e) when (e is IOException || e is ObjectDisposedException)
             {
             }
+            //the service went away, unless this client disconnected
+            if (client != connection) return;
+            client = null;
             IsConnected = false;
+            ServiceStoppedEvent?.Invoke();
         }
 
         static T V<T>(JArray values, int index)
@@ -156,7 +162,6 @@ namespace Reason.rsEngineSvcI.Client
             switch (m.Name)
             {
                 case "Service.Started": ServiceStartedEvent?.Invoke(); break;
-                case "Service.Stopped": ServiceStoppedEvent?.Invoke(); break;
                 case "OnAccess.StartedEvent": OnAccessStartedEvent?.Invoke(); break;
                 case "OnAccess.StoppedEvent": OnAccessStoppedEvent?.Invoke(); break;
                 case "OnAccess.PausedEvent": OnAccessPausedEvent?.Invoke(); break;

@@ -50,6 +50,7 @@ namespace rsEngine.Tester.Tests
 
                     Click(form, "cmdServiceStop_Click");
                     Assert.Equal(new[] { "cmdServiceStart" }, Enabled(form));
+                    Assert.True(Listed(form, "listViewServiceMessages", "ServiceStopped"));
                 }
                 finally
                 {
