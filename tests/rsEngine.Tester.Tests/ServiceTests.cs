@@ -38,6 +38,10 @@ namespace rsEngine.Tester.Tests
                     Assert.True(WaitFor(() => Get<Button>(form, "cmdServiceOnAccessStart").Enabled));
                     Assert.Equal(new[] { "cmdServiceStop", "cmdServiceDisconnect", "cmdServiceEcho", "cmdServiceOnAccessStart", "cmdServiceOnAccessStatus" }, Enabled(form));
 
+                    Click(form, "cmdServiceDisconnect_Click");
+                    Assert.Equal(new[] { "cmdServiceStop", "cmdServiceConnect" }, Enabled(form));
+                    Click(form, "cmdServiceConnect_Click");
+
                     Click(form, "cmdServiceOnAccessStart_Click");
                     Assert.True(Listed(form, "listViewServiceMessages", "OnAccessStarted"));
                     Assert.True(WaitFor(() => Get<Button>(form, "cmdServiceOnAccessStop").Enabled));
@@ -47,6 +51,10 @@ namespace rsEngine.Tester.Tests
 
                     Click(form, "cmdServiceEcho_Click");
                     Assert.True(Listed(form, "listViewServiceMessages", "Echo [[\"rsEngine.Tester\"]]"));
+
+                    Click(form, "cmdServiceOnAccessStop_Click");
+                    Assert.True(Listed(form, "listViewServiceMessages", "OnAccessStopped"));
+                    Assert.True(WaitFor(() => Get<Button>(form, "cmdServiceOnAccessStart").Enabled));
 
                     Click(form, "cmdServiceStop_Click");
                     Assert.Equal(new[] { "cmdServiceStart" }, Enabled(form));
