@@ -131,7 +131,7 @@ namespace Reason.rsEngine.Scan
             {
                 foreach (Process process in Process.GetProcesses())
                 {
-                    if (known.Add(process.Id) && process.Id != Process.GetCurrentProcess().Id) ScanProcess(process);
+                    if (known.Add(process.Id)) ScanProcess(process);
                     process.Dispose();
                 }
                 Thread.Sleep(250);
