@@ -147,7 +147,8 @@ namespace Reason.rsEngine.Scan
             FileObject fileObject = null;
             ScannerTrace scannerTrace = new ScannerTrace();
             ScanResult scanResult = ProcessOnAccess.Scan(pid, ProcessUtils.GetProcessParentPID(pid), filePath, true, true, true, true, new ScannerOptions(Source.ScanAccess), Source.ScanAccess, "OnAccess", true, ref isProcessOrphaned, ref isProcessAllowedToRun, ref isProcessBlocked, ref fileObject, ref scannerTrace);
-            string commandLine = string.Join(" ", ProcessUtils.GetArguments(pid));
+            string[] arguments = ProcessUtils.GetArguments(pid);
+            string commandLine = string.Join(" ", arguments);
             ProcessOnAccess.ProcessBlockedReasons reason = ProcessOnAccess.ProcessBlockedReasons.None;
             if (scanResult.Result == ScanResult.Results.Detected && scanResult.ResultSource.StartsWith("ArgumentScanner"))
             {
@@ -160,7 +161,7 @@ namespace Reason.rsEngine.Scan
                 DetectedProcessEvent?.Invoke(pid, filePath, !MonitorOnly, Source.ScanAccess, scanResult);
             }
             //a script file that the command line names
-            foreach (string script in ProcessUtils.GetArguments(pid).Skip(1).Where(a => ScriptUtils.GetScriptType(a, a) != ScriptUtils.ScriptTypes.Undefined && File.Exists(a)))
+            foreach (string script in arguments.Skip(1).Where(a => ScriptUtils.GetScriptType(a, a) != ScriptUtils.ScriptTypes.Undefined && File.Exists(a)))
             {
                 FileObject scriptObject = FileObject.Load(script, true);
                 ScanResult scriptResult = FileScanner.Scan(ref scriptObject, "", true, true, true, true, new ScannerOptions(Source.ScanAccess), 0, Source.ScanAccess, "OnAccess", ref scannerTrace);
