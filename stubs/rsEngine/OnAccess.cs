@@ -68,7 +68,7 @@ namespace Reason.rsEngine.Scan
             if (EnableOnAccessFiles) watchers = Watch(OnFileEvent, NotifyFilters.FileName | NotifyFilters.LastWrite | NotifyFilters.Size);
             if (EnableOnAccessProcesses)
             {
-                HashSet<int> known = new HashSet<int>(Process.GetProcesses().Select(p => p.Id));
+                Dictionary<int, string> known = Process.GetProcesses().ToDictionary(p => p.Id, p => ProcessUtils.GetFilePathFromPID(p.Id, false));
                 processThread = new Thread(() => PollProcesses(known)) { IsBackground = true };
                 processThread.Start();
             }
@@ -125,23 +125,26 @@ namespace Reason.rsEngine.Scan
             if (results.SuccessScanDetectionObjects.Count > 0) DetectedFileQuarantineEvent?.Invoke(e.FullPath, Source.ScanAccess, scanResult);
         }
 
-        static void PollProcesses(HashSet<int> known)
+        //each PID with the image path it was last looked at with: a process seen between fork and exec
+        //still has its parent's image (or none yet), so it is looked at again when that path changes
+        static void PollProcesses(Dictionary<int, string> known)
         {
             while (IsRunning)
             {
                 foreach (Process process in Process.GetProcesses())
                 {
-                    if (known.Add(process.Id)) ScanProcess(process);
+                    string filePath = ProcessUtils.GetFilePathFromPID(process.Id, false);
+                    if (!known.TryGetValue(process.Id, out string lastFilePath) || lastFilePath != filePath) ScanProcess(process, filePath);
+                    known[process.Id] = filePath;
                     process.Dispose();
                 }
                 Thread.Sleep(250);
             }
         }
 
-        static void ScanProcess(Process process)
+        static void ScanProcess(Process process, string filePath)
         {
             int pid = process.Id;
-            string filePath = ProcessUtils.GetFilePathFromPID(pid, false);
             if (filePath.Length == 0) return;
             bool isProcessOrphaned = false, isProcessAllowedToRun = false, isProcessBlocked = false;
             FileObject fileObject = null;
@@ -149,6 +152,9 @@ namespace Reason.rsEngine.Scan
             ScanResult scanResult = ProcessOnAccess.Scan(pid, ProcessUtils.GetProcessParentPID(pid), filePath, true, true, true, true, new ScannerOptions(Source.ScanAccess), Source.ScanAccess, "OnAccess", true, ref isProcessOrphaned, ref isProcessAllowedToRun, ref isProcessBlocked, ref fileObject, ref scannerTrace);
             string[] arguments = ProcessUtils.GetArguments(pid);
             string commandLine = string.Join(" ", arguments);
+            //an exec during the scan: the arguments may be the new image's, which the next poll looks at
+            string imagePath = ProcessUtils.GetFilePathFromPID(pid, false);
+            if (imagePath.Length > 0 && imagePath != filePath) return;
             ProcessOnAccess.ProcessBlockedReasons reason = ProcessOnAccess.ProcessBlockedReasons.None;
             if (scanResult.Result == ScanResult.Results.Detected && scanResult.ResultSource.StartsWith("ArgumentScanner"))
             {

@@ -79,6 +79,15 @@ namespace rsEngine.Tester.Tests
                         Assert.True(Listed(form, "DetectedProcessBlockEvent: #" + infected.Id + " /usr/bin/dash (DetectedCommandLine, EICAR-Test-File)"));
                         Assert.True(infected.WaitForExit(5000));
                     }
+
+                    //first seen clean, then its exec of another image, which waits on its input with the string put together on its command line
+                    string arguments = "-c \"sleep 2; exec cat - \\\"$1$2\\\"\" sh \"" + Eicar.Substring(0, 10) + "\" \"" + Eicar.Substring(10) + "\"";
+                    using (Process execed = Process.Start(new ProcessStartInfo("/bin/sh", arguments) { UseShellExecute = false, RedirectStandardInput = true }))
+                    {
+                        Assert.True(Listed(form, "Scanned process #" + execed.Id + " /usr/bin/dash: Clean"));
+                        Assert.True(Listed(form, "DetectedProcessBlockEvent: #" + execed.Id + " /usr/bin/cat (DetectedCommandLine, EICAR-Test-File)"));
+                        Assert.True(execed.WaitForExit(5000));
+                    }
                 }
                 finally
                 {

@@ -108,11 +108,21 @@ namespace rsEngine.Tester.Tests
             }
         }
 
-        //a shell that waits, with the argument on its command line
+        //a shell that waits, with the argument on its command line, or that on-access has already ended
         internal static Process StartShell(string argument)
         {
             Process process = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"sleep 60; :\" \"" + argument + "\"") { UseShellExecute = false });
-            WaitFor(() => File.ReadAllText("/proc/" + process.Id + "/cmdline").Contains(argument));
+            WaitFor(() =>
+            {
+                try
+                {
+                    return File.ReadAllText("/proc/" + process.Id + "/cmdline").Contains(argument);
+                }
+                catch (IOException)
+                {
+                    return process.HasExited;
+                }
+            });
             return process;
         }
     }
