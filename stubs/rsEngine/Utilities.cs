@@ -148,13 +148,15 @@ namespace Reason.rsEngine.Utilities
     public static class ProcessUtils
     {
         //the image file of a running process, "" when there is none or it can't be read
+        //(for a kernel thread or an ended process Mono gives only the process's name)
         public static string GetFilePathFromPID(int pid, bool useCache)
         {
             try
             {
                 using (Process process = Process.GetProcessById(pid))
                 {
-                    return process.MainModule.FileName ?? "";
+                    string fileName = process.MainModule.FileName;
+                    return Path.IsPathRooted(fileName) ? fileName : "";
                 }
             }
             catch

@@ -88,6 +88,13 @@ namespace rsEngine.Tester.Tests
                         Assert.True(Listed(form, "DetectedProcessBlockEvent: #" + execed.Id + " /usr/bin/cat (DetectedCommandLine, EICAR-Test-File)"));
                         Assert.True(execed.WaitForExit(5000));
                     }
+
+                    //a child that ends and that its parent does not reap keeps only its name, no image file
+                    using (Process parent = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"sleep 1 & exec sleep 3\"") { UseShellExecute = false }))
+                    {
+                        Assert.True(parent.WaitForExit(5000));
+                        Assert.False(WaitFor(() => Get<ListView>(form, "listOnAccessDiagnostics").Items.Cast<ListViewItem>().Any(i => i.Text.Contains("Scanned process") && !i.Text.Contains(" /")), 1000));
+                    }
                 }
                 finally
                 {
