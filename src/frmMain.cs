@@ -475,8 +475,8 @@ namespace rsEngine.Tester
             
         }
         /// <summary>
-        /// Runs an on-demand scan synchronously on the calling thread and appends one
-        /// comma-separated line per detection to fileName. The scan options are read from the
+        /// Runs an on-demand scan synchronously on the calling thread and appends a header line and
+        /// one comma-separated line per detection to fileName. The scan options are read from the
         /// checkboxes on the form.
         /// </summary>
         public void BanchmatkRun(string fileName, string scanTypeStr)
@@ -547,6 +547,7 @@ namespace rsEngine.Tester
             if (ScanSesssion.onDemandScanResults.CountScanDetectionObjects > 0)
             {
                string outputString ="DetectionObjectPath_WithIdentifier, DetectionRisk, ObjectType, DetectionName";
+               tw.WriteLine(outputString);
                 foreach (ScanDetectionObject DetectionObject in ScanSesssion.onDemandScanResults.ScanDetectionObjects.OrderBy(r => r.DetectionObjectPath_WithIdentifier))
                 {
                     ListViewItem lvItem = new ListViewItem();
@@ -1013,11 +1014,12 @@ namespace rsEngine.Tester
         }
         
         /// <summary>
-        /// Creates a service client and attaches every handler. Each call builds a new Manager and
-        /// assigns it to the field.
+        /// Creates a service client and attaches every handler. Each call stops the previous client,
+        /// then builds a new Manager and assigns it to the field.
         /// </summary>
         private void InitializeServiceClient()
         {
+            if (EngineSvcClient != null) EngineSvcClient.Stop();
             EngineSvcClient = new Manager();
             EngineSvcClient.ServiceStartedEvent += new Manager.ServiceStartedEventHandler(Client_ServiceStartedEvent);
             EngineSvcClient.ServiceStoppedEvent += new Manager.ServiceStoppedEventHandler(Client_ServiceStoppedEvent);
