@@ -18,16 +18,16 @@ namespace rsEngine.Tester
             // string literal, where a single backslash would start an escape.
             Reason.rsEngine.Manager.Initialize(StringCrypt.cm(Reason.rsEngine.Manager.SID), "{\"Product\": \"RS\",\"ProductName\": \"ReasonSecurity\",\"Registry\": \"SOFTWARE\\\\Reason\\\\Security\",\"ClientPath\": \"" + System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("\\", "\\\\") + "\",\"Whitelist\": true,\"UncheckyPath\": \"Protection\\\\rscp\",\"UncheckyService\": \"rscp\",\"UncheckyRegistry\": \"Protection\\\\RSCP\"}");
             // This default target is used only when no command-line argument is given.
-            string dir = @"C:\Users\Public\TestFolder\WriteText.txt";
+            string fileName = @"C:\Users\Public\TestFolder\WriteText.txt";
             if (args.Length > 0)
             {
-                dir = args[0];
+                fileName = args[0];
             }
-            // The working folder stays empty when a second argument is absent.
-            string workDir = "";
+            // The scan type stays empty when a second argument is absent.
+            string scanTypeStr = "";
             if (args.Length > 1)
             {
-                workDir = args[1];
+                scanTypeStr = args[1];
             }
             // Both debug flags are set only after Initialize has run.
             Reason.rsEngine.Manager.DebugMode = true;
@@ -35,7 +35,7 @@ namespace rsEngine.Tester
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);            
             frmMain f = new frmMain();
-            f.BanchmatkRun(dir, workDir);
+            f.BanchmatkRun(fileName, scanTypeStr);
             Application.Run(f);
 
         }
