@@ -1113,13 +1113,12 @@ namespace rsEngine.Tester
             }));
         }
         /// <summary>
-        /// The new ListViewItem is unused. The text is inserted directly as a string item.
+        /// The text is inserted directly as a string item.
         /// </summary>
         private void EngineSvcClient_OnAccessDiagnosticEvent(string message)
         {
             listViewServiceOnAccess.BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate()
             {
-                ListViewItem lvItem = new ListViewItem();
                 listViewServiceOnAccess.Items.Insert(0, DateTime.Now.ToString("HHmmss") + " " + message);
             }));
         }       
