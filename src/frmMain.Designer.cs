@@ -1547,7 +1547,7 @@ namespace rsEngine.Tester
             this.cmdServiceStart.TabIndex = 3;
             this.cmdServiceStart.Text = "Start Service";
             this.cmdServiceStart.UseVisualStyleBackColor = true;
-            this.cmdServiceStart.Click += new System.EventHandler(this.cmdService_Click);
+            this.cmdServiceStart.Click += new System.EventHandler(this.cmdServiceStart_Click);
             // 
             // openFileDialogFileScanner
             // 

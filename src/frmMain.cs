@@ -1307,7 +1307,7 @@ namespace rsEngine.Tester
         /// <summary>
         /// Each service action is followed by a refresh, so the buttons match the new state.
         /// </summary>
-        private void cmdService_Click(object sender, EventArgs e)
+        private void cmdServiceStart_Click(object sender, EventArgs e)
         {
             Manager.Installer.StartService(false, false);
             ServiceRefresh();       

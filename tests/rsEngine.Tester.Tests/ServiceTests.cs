@@ -31,7 +31,7 @@ namespace rsEngine.Tester.Tests
                     Assert.Contains("(Installed)", Text(form, "panelService"));
                     Assert.Equal(new[] { "cmdServiceStart" }, Enabled(form));
 
-                    Click(form, "cmdService_Click");
+                    Click(form, "cmdServiceStart_Click");
                     Assert.Equal(new[] { "cmdServiceStop", "cmdServiceConnect" }, Enabled(form));
                     Click(form, "cmdServiceConnect_Click");
                     Assert.True(Listed(form, "listViewServiceMessages", "ServiceStarted"));
